@@ -132,6 +132,7 @@ namespace TxtCsvSerchCOM
         internal void SetList(Control ctx ,ArrayList collbI)
             {
             ((ListBox)ctx).Items.AddRange(collbI.ToArray());
+            ((ListBox)ctx).EndUpdate();
             collbI.Clear();
             }
         public delegate void SetPaqrtsDelegate2(Control p);
@@ -814,7 +815,7 @@ namespace TxtCsvSerchCOM
             int alen = maintx.globalen - 1;
             // The trial edition shows only columns 0 to 2, so at most three columns.
             if (this.Text.IndexOf("評価版") >= 0)
-                labelColSu.Text = $"{2}";
+                labelColSu.Text = $"{Math.Min(2, alen)}";
             else
                 labelColSu.Text = $"{alen}";
 
@@ -1109,8 +1110,8 @@ namespace TxtCsvSerchCOM
                             //離れた
                             op1.MouseLeave += new System.EventHandler(ListBoxMouseLeave);
 
-                            // BeginUpdate is left open here; it is not paired with EndUpdate in
-                            // this method.
+                            // BeginUpdate is ended in SetList, once backgroundWorker4 has put the
+                            // values in.
                             op1.BeginUpdate();
                             x1.Add(op1);
 
@@ -1298,7 +1299,6 @@ namespace TxtCsvSerchCOM
                 for (int i = 0; i <= c; i++)
             {
             Control p2 = panel2.Controls["TextBox" + i];
-            // A TextBox missing for some index throws here, and it is not caught.
             if (p2.Text.Length > 0)
             {
                 col .Add(i);

@@ -1,0 +1,50 @@
+/*
+ * Stand-in for kernel32.dll's GlobalMemoryStatus, which Mono does not provide.
+ * Built by gcc from src/TxtCsvSerchCOM.csproj on non-Windows builds only, and mapped
+ * by the Mono dllmap in TxtCsvSerchCOM.exe.config beside the exe.
+ * Fills Form1's MEMORY_STATUS (eight ints) from sysinfo(2) and getrlimit(2);
+ * a size that an int cannot hold is clamped to INT_MAX.
+ */
+#include <limits.h>
+#include <sys/resource.h>
+#include <sys/sysinfo.h>
+
+typedef struct
+{
+    int MemLength;
+    int nowMemoryLoad;
+    int onMemSize;
+    int nowActiMem;
+    int TotalPageFile;
+    int nowActiPageFile;
+    int TotalVirtual;
+    int nowActiVirtual;
+} MEMORY_STATUS;
+
+static int clamp(unsigned long long bytes)
+{
+    return bytes > INT_MAX ? INT_MAX : (int)bytes;
+}
+
+void GlobalMemoryStatus(MEMORY_STATUS *status)
+{
+    struct sysinfo info;
+    struct rlimit limit;
+    unsigned long long unit, total, avail, virt;
+
+    if (sysinfo(&info) != 0)
+        return;
+    unit = info.mem_unit ? info.mem_unit : 1;
+    total = (unsigned long long)info.totalram * unit;
+    avail = (unsigned long long)(info.freeram + info.bufferram) * unit;
+    status->MemLength = sizeof(MEMORY_STATUS);
+    status->nowMemoryLoad = total ? (int)((total - avail) * 100 / total) : 0;
+    status->onMemSize = clamp(total);
+    status->nowActiMem = clamp(avail);
+    status->TotalPageFile = clamp(total + (unsigned long long)info.totalswap * unit);
+    status->nowActiPageFile = clamp(avail + (unsigned long long)info.freeswap * unit);
+    virt = (getrlimit(RLIMIT_AS, &limit) == 0 && limit.rlim_cur != RLIM_INFINITY)
+        ? (unsigned long long)limit.rlim_cur : ULLONG_MAX;
+    status->TotalVirtual = clamp(virt);
+    status->nowActiVirtual = clamp(virt);
+}
