@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using TxtCsvSerchCOM;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -15,7 +14,7 @@ using Xunit;
 namespace TxtCsvSerchCOM.Tests
 {
     /// <summary>
-    /// Runs Form1 as Program does, in a fresh working folder, on an STA thread of its own.
+    /// Runs Form1 as Program does, in a fresh working folder, on the tests' one STA thread.
     /// A timer closes every MessageBox (and any other form that Dialog does not take).
     /// </summary>
     sealed class Driver : IDisposable
@@ -28,6 +27,7 @@ namespace TxtCsvSerchCOM.Tests
 
         // Mono's WindowsFormsSynchronizationContext posts every completion to the thread that
         // first made it, so every test runs on this one STA thread.
+        static readonly string[] Workers = { "backgroundWorker1", "backgroundWorker2", "backgroundWorker3", "backgroundWorker4" };
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         static readonly Thread ui = StartUi();
 
@@ -86,7 +86,7 @@ namespace TxtCsvSerchCOM.Tests
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
-                if (DateTime.Now > end) throw new TimeoutException("Form1 did not finish: " + Get<Label>("labelComent").Text + " col=" + Get<Label>("labelColSu").Text + " busy=" + string.Join(",", new[] { "backgroundWorker1", "backgroundWorker2", "backgroundWorker3", "backgroundWorker4" }.Select(n => Get<BackgroundWorker>(n).IsBusy)) + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                if (DateTime.Now > end) throw new TimeoutException("Form1 did not finish: " + Get<Label>("labelComent").Text);
             }
             for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
         }
@@ -107,8 +107,7 @@ namespace TxtCsvSerchCOM.Tests
         public void Drop(string path) =>
             Call("Form1_DragDrop", Form, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
 
-        bool Busy => new[] { "backgroundWorker1", "backgroundWorker2", "backgroundWorker3", "backgroundWorker4" }
-            .Any(n => Get<BackgroundWorker>(n).IsBusy);
+        bool Busy => Workers.Any(n => Get<BackgroundWorker>(n).IsBusy);
 
         /// <summary>ファイル操作 > ファイル読込, until labelComent shows the row count.</summary>
         public void Read()
@@ -117,13 +116,11 @@ namespace TxtCsvSerchCOM.Tests
             Pump(() => !Busy && Get<Label>("labelComent").Text.StartsWith("読込みデータ行数"));
         }
 
-        /// <summary>Drops a file of the given text, reads it and returns the path.</summary>
-        public string Load(string text, string name = "in.csv")
+        /// <summary>Drops a file of the given text and reads it.</summary>
+        public void Load(string text, string name = "in.csv")
         {
-            string path = File(name, text);
-            Drop(path);
+            Drop(File(name, text));
             Read();
-            return path;
         }
 
         /// <summary>One of the 検索出力 items, until backgroundWorker1 is done; readfile.txt without its
