@@ -465,9 +465,9 @@ namespace TxtCsvSerchCOM
                 {
                     case "AND":
                     // fiterChkBool is true when all the search terms together parse as one long,
-                    // which means purely numeric input. In that case the whole-line prefilter is
-                    // skipped and each row is split and tested per column.
-                    if (fiterChkBool == true )
+                    // which means purely numeric input. Then the 行列 item (no == 1) skips the
+                    // whole-line prefilter and tests each row per column; 行方向 always takes it.
+                    if (fiterChkBool == true && no == 1)
                         {
                         arr = buff.Split(delimiterf);
                         if (no == 1)
@@ -553,7 +553,7 @@ namespace TxtCsvSerchCOM
                         }
                         break;
                     case "OR":
-                        if (fiterChkBool == true)
+                        if (fiterChkBool == true && no == 2)
                             {
                         arr = buff.Split(delimiterf);
                             if (no == 2)
@@ -1305,8 +1305,8 @@ namespace TxtCsvSerchCOM
                 string s = replaseStr(p2.Text);
                 string[] cargo = s.Split('\n');
                     // The lines are joined with no separator only for the numeric check below. For
-                    // example, "12" and "34" become "1234", which parses, so the whole-line
-                    // prefilter is skipped.
+                    // example, "12" and "34" become "1234", which parses, so the 行列 items skip
+                    // the whole-line prefilter.
                     fiterStrChk += string.Join( "" ,cargo);
                 string trs = "";
                 for (int b = 0; b < cargo.Length; b++)

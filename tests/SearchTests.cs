@@ -35,8 +35,11 @@ namespace TxtCsvSerchCOM.Tests
                 d.Load(Data);
                 d.Box(1).Text = "12";
                 Assert.Equal(Head + Apple, d.Search(AndColumns));
+                // 行方向 with a numeric condition: just the rows holding that whole number.
+                Assert.Equal(Head + Apple, d.Search(AndLine));
                 d.Box(1).Text = "-5";
                 Assert.Equal(Head + Cherry, d.Search(AndColumns));
+                Assert.Equal(Head + Cherry, d.Search(OrLine));
                 d.Box(1).Text = "";
                 Assert.Null(d.Search(OrLine));
             });
