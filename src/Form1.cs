@@ -503,11 +503,6 @@ namespace TxtCsvSerchCOM
                                 buff2 = buff2 + string.Join("\t", arr) + "\r\n";
                             }
                             }
-                        else
-                        {
-                            wri = wri + 1;
-                            buff2 = buff2 + string.Join("\t", arr) + "\r\n";
-                        }
                         }
                         else
                         {
@@ -583,11 +578,6 @@ namespace TxtCsvSerchCOM
                             wri = wri + 1;
                             buff2 = buff2 + string.Join("\t", arr) + "\r\n";
                             }
-                        else
-                        {
-                            wri = wri + 1;
-                            buff2 = buff2 + string.Join("\t", arr) + "\r\n";
-                        }
                         }
                         else
                         {
