@@ -37,24 +37,22 @@ namespace TxtCsvSerchCOM
                 {
                     throw new ArgumentException("String型でなければなりません。", "y");
                 }
-                // Only length decides, so different strings of equal length compare as 0.
-                return ((string)x).Length.CompareTo(((string)y).Length);
+                // Shorter strings sort first; strings of equal length sort by their text.
+                int byLength = ((string)x).Length.CompareTo(((string)y).Length);
+                return (byLength != 0) ? byLength : string.CompareOrdinal((string)x, (string)y);
             }
             // Once either side parses as an int, both sides take this path, so text mixed with a
-            // number lands here too. A side longer than 11 characters compares equal to anything.
-            if ((xText.Length > 11) || (yText.Length > 11))
+            // number lands here too. Two numbers compare by value; otherwise null sorts first, then
+            // the number, then the text, whatever its length or type.
+            if (xIsNumber && yIsNumber)
             {
-                return 0;
+                return xNumber.CompareTo(yNumber);
             }
-            try
+            if ((x == null) || (y == null))
             {
-                return new CaseInsensitiveComparer().Compare(x, y);
+                return (x == null) ? -1 : 1;
             }
-            catch (Exception)
-            {
-                // Any comparer failure counts as equal.
-                return 0;
-            }
+            return xIsNumber ? -1 : 1;
         }
     }
 }

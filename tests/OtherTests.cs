@@ -46,12 +46,13 @@ namespace TxtCsvSerchCOM.Tests
         }
 
         [Fact]
-        public void CSort_IntegersAsNumbersOtherStringsByLengthNullFirst()
+        public void CSort_IntegersAsNumbersOtherStringsByLengthThenTextNullFirst()
         {
             IComparer sort = new CSort();
             Assert.True(sort.Compare(9, 10) < 0);
+            Assert.True(sort.Compare("10", "9") > 0);
             Assert.True(sort.Compare("abc", "zz") > 0);
-            Assert.Equal(0, sort.Compare("ab", "zz"));
+            Assert.True(sort.Compare("ab", "zz") < 0);
             Assert.True(sort.Compare(null, "a") < 0);
         }
     }
