@@ -41,12 +41,12 @@ namespace TxtCsvSerchCOM
             {
             public int MemLength;
             public int nowMemoryLoad;//% of memory in use 
-            public int onMemSize;//Number of bytes of physical memory     
-            public int nowActiMem;//Number of bytes of physical memory available   
-            public int TotalPageFile;//Number of bytes that can be stored in the paging file   
-            public int nowActiPageFile;//Number of bytes available in paging file   
-            public int TotalVirtual;//Total number of bytes that can be described in the user mode portion of the virtual address sapace of the calling process   
-            public int nowActiVirtual;//Number of bytes available in user mode portion of the virtual address space of the calling process   
+            public UIntPtr onMemSize;//Number of bytes of physical memory     
+            public UIntPtr nowActiMem;//Number of bytes of physical memory available   
+            public UIntPtr TotalPageFile;//Number of bytes that can be stored in the paging file   
+            public UIntPtr nowActiPageFile;//Number of bytes available in paging file   
+            public UIntPtr TotalVirtual;//Total number of bytes that can be described in the user mode portion of the virtual address sapace of the calling process   
+            public UIntPtr nowActiVirtual;//Number of bytes available in user mode portion of the virtual address space of the calling process   
             }
         [DllImport("kernel32.dll")]
         static extern void GlobalMemoryStatus(ref MEMORY_STATUS lpBuffer);
@@ -230,6 +230,7 @@ namespace TxtCsvSerchCOM
         {
             FileInfo oFile = null;
             FileStream stream = null;
+            StreamWriter writer = null;
             if( checkBox1.Checked )
                 {
                 sjisEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
@@ -247,8 +248,8 @@ namespace TxtCsvSerchCOM
             string flg = "int";
 
             // If any single value fails int.TryParse, the whole column is treated as text, so the
-            // sort is either fully numeric or fully ordinal by string. For example, "10,9,2" sorts
-            // as 2, 9, 10, but "10,9,a" sorts as "10", "9", "a".
+            // sort is either fully numeric or fully by string. For example, "10,09,2" sorts as 2,
+            // 09, 10, keeping each value as it was read, but "10,9,a" sorts as "10", "9", "a".
             foreach (string s in olist1)
             {
                 int n = 0;
@@ -264,6 +265,7 @@ namespace TxtCsvSerchCOM
             {
                 coll.AddRange(olist1.ToArray());
                 olist1.Clear();
+                coll.Sort();
             }
             else
             {
@@ -274,11 +276,10 @@ namespace TxtCsvSerchCOM
                 {
                     return Int32.Parse(value);
                 });
-                coll.AddRange(ary);
+                // The texts are sorted by their values.
+                Array.Sort(ary, temp);
+                coll.AddRange(temp);
             }
-            // ArrayList.Sort needs all elements to share one comparable type, which is why the
-            // branch above keeps them all int or all string.
-            coll.Sort();
             if (checkBox1.Checked)
                 {
                 object[] objArr = (object[])coll.ToArray(typeof(object));
@@ -298,7 +299,7 @@ namespace TxtCsvSerchCOM
                 int idx = ((ListBox)sender).IndexFromPoint(e.Location);
                 if (idx >= 0)
                     {
-                    ((ListBox)sender).SetSelected(((ListBox)sender).SelectedIndex ,false);
+                    ((ListBox)sender).SetSelected(idx ,false);
                     }
                 }
             }
@@ -431,6 +432,9 @@ namespace TxtCsvSerchCOM
             string itCsvFilePath = baseDir + "\\readfile.txt";
             FileStream outstream = new FileStream(itCsvFilePath, FileMode.Create, FileAccess.Write);
             writer = new StreamWriter(outstream, sjisEnc);
+            // Both files are closed in the finally below, also when a line or a pattern throws.
+            try
+            {
             string[] arr = null;
             string buff = "";
             string buff2 = "";
@@ -451,7 +455,7 @@ namespace TxtCsvSerchCOM
             Regex reg = null;
             Match m = null;
             // patans is every column's alternatives joined with "|", built in filterSet.
-            Regex r = new Regex(patans);
+            Regex r = new Regex(patans, RegexOptions.IgnoreCase);
             // Peek returns -1 at end of stream. A line that starts with a NUL character (0) also
             // ends the loop.
             while (reader.Peek() > 0)
@@ -582,7 +586,7 @@ namespace TxtCsvSerchCOM
                         else
                         {
                             // The OR prefilter only needs the line to contain any term somewhere.
-                            if (System.Text.RegularExpressions.Regex.IsMatch(buff, patans) == false)
+                            if (System.Text.RegularExpressions.Regex.IsMatch(buff, patans, RegexOptions.IgnoreCase) == false)
                                 break;
 
                             arr = buff.Split(delimiterf);
@@ -630,22 +634,30 @@ namespace TxtCsvSerchCOM
             // Writes the remaining rows plus one final line break.
             writer.WriteLine(buff2);
             buff2 = "";
-            reader.Close();
-            reader.Dispose();
-            base1.Close();
-            base1.Dispose();
-            writer.Close();
-            outstream.Dispose();
+            }
+            finally
+            {
+                reader.Close();
+                reader.Dispose();
+                base1.Close();
+                base1.Dispose();
+                writer.Close();
+                outstream.Dispose();
+            }
         }
         /// <summary>
-        /// Hides the loading picture and reports completion. Exceptions raised in DoWork are not
-        /// shown here; they arrive in e.Error.
+        /// Hides the loading picture and reports completion, or the exception that DoWork raised.
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender ,RunWorkerCompletedEventArgs e)
         {
             try
             {
                 this.Invoke(new SetLodingDelegate(loading), false ,1);
+                if (e.Error != null)
+                {
+                    System.Windows.Forms.MessageBox.Show(e.Error.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 System.Windows.Forms.MessageBox.Show("作成しました", "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Question);
             }
             catch (Exception )
@@ -682,9 +694,9 @@ namespace TxtCsvSerchCOM
             sleekMemoryStatus.MemLength = Marshal.SizeOf(sleekMemoryStatus);
             GlobalMemoryStatus(ref sleekMemoryStatus);
             // Divides by 1000 twice, so the threshold is about 2000 MB of free physical memory.
-            // For example, 3,000,000,000 bytes gives 3000, so GCflg is 0. The fields are int, so
-            // values above int.MaxValue cannot be represented.
-            if ((sleekMemoryStatus.nowActiMem / 1000 / 1000) >= 2000)
+            // For example, 3,000,000,000 bytes gives 3000, so GCflg is 0. The sizes are SIZE_T, as
+            // wide as a pointer.
+            if ((sleekMemoryStatus.nowActiMem.ToUInt64() / 1000 / 1000) >= 2000)
                 {
                 GCflg = 0;
                 }
@@ -803,11 +815,12 @@ namespace TxtCsvSerchCOM
             if (baseCnt == 0)
                 return;
             int alen = maintx.globalen - 1;
-            // The trial edition shows only columns 0 to 2, so at most three columns.
+            // The trial edition shows only columns 0 to 2, so at most three columns. The label is
+            // set on the UI thread.
             if (this.Text.IndexOf("評価版") >= 0)
-                labelColSu.Text = $"{Math.Min(2, alen)}";
+                this.Invoke(new Action(() => labelColSu.Text = $"{Math.Min(2, alen)}"));
             else
-                labelColSu.Text = $"{alen}";
+                this.Invoke(new Action(() => labelColSu.Text = $"{alen}"));
 
             //デリイミタ-
             delimiterf = maintx.delimiter;
@@ -879,6 +892,7 @@ namespace TxtCsvSerchCOM
             if (objcnt > 0) {
                 ClearTextBox(panel1);
                 ClearTextBox(panel2);
+                labelColSu.Text = "0";
                 }
             ForceGarbageCollection();
             // 実行中なら戻る
@@ -932,6 +946,8 @@ namespace TxtCsvSerchCOM
 
             ClearTextBox(panel1);
             ClearTextBox(panel2);
+            // The old columns are gone until the new file is read.
+            labelColSu.Text = "0";
             System.Windows.Forms.MessageBox.Show("ファイル:「" + filelabel.Text + "」をセットしました。", "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Question);
             }
         private void Form1_DragEnter(object sender ,DragEventArgs e)
@@ -988,9 +1004,8 @@ namespace TxtCsvSerchCOM
 
         private void textRow_KeyPress(System.Object sender ,System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Allows only digits 1 to 9 and backspace, so a multi-digit number can be typed but
-            // not 0, which keeps inigyo from going negative.
-            if (e.KeyChar < '1' || '9' < e.KeyChar)
+            // Allows only digits and backspace. A base row of 0 skips no lines, as 1 does.
+            if (e.KeyChar < '0' || '9' < e.KeyChar)
                 {
                 if (e.KeyChar != '\b')
                     {
@@ -1023,7 +1038,7 @@ namespace TxtCsvSerchCOM
                     {
                         
                         //文字カウント
-                        byte[] sjisBytes = Encoding.ASCII.GetBytes(ppp);
+                        byte[] sjisBytes = Encoding.GetEncoding("Shift_JIS").GetBytes(ppp);
                         int cnbt = sjisBytes.Length;
                         //改行追加した文15文字以下だと横スクロールバーがバグるので15文字以下 16文字
                         if (cnbt <= 15)
@@ -1056,8 +1071,7 @@ namespace TxtCsvSerchCOM
             List<Label> olb1 = new List<Label>();
             List<TextBox> z1 = new List<TextBox>();
             List<Label> olb2 = new List<Label>();
-            // A column with no width entry or no header name throws, and the catch skips that
-            // column.
+            // A column that the first data row does not reach takes the least width, 15.
             for (int b = 0; b <= int.Parse(labelColSu.Text); b++)
             {
                 x1 = new List<ListBox>();
@@ -1069,7 +1083,7 @@ namespace TxtCsvSerchCOM
                     switch (true)
                     {
                         default:
-                            int ct = int.Parse(colNo[b]);
+                            int ct = (b < colNo.Length) ? int.Parse(colNo[b]) : 15;
                             //op1ラベル作成
                             Label obl1 = new Label();
                             obl1.Name = "p1label" + b; //下に続く処理でオブジェクトの特定に利用できる
@@ -1289,11 +1303,12 @@ namespace TxtCsvSerchCOM
                 for (int i = 0; i <= c; i++)
             {
             Control p2 = panel2.Controls["TextBox" + i];
-            if (p2.Text.Length > 0)
+            if (p2.Text.Trim('\r', '\n').Length > 0)
             {
                 col .Add(i);
                 string s = replaseStr(p2.Text);
-                string[] cargo = s.Split('\n');
+                // Empty lines, such as one left by a last Enter, are no condition.
+                string[] cargo = s.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                     // The lines are joined with no separator only for the numeric check below. For
                     // example, "12" and "34" become "1234", which parses, so the 行列 items skip
                     // the whole-line prefilter.

@@ -2,10 +2,12 @@
  * Stand-in for kernel32.dll's GlobalMemoryStatus, which Mono does not provide.
  * Built by gcc from src/TxtCsvSerchCOM.csproj on non-Windows builds only, and mapped
  * by the Mono dllmap in TxtCsvSerchCOM.exe.config beside the exe.
- * Fills Form1's MEMORY_STATUS (eight ints) from sysinfo(2) and getrlimit(2);
- * a size that an int cannot hold is clamped to INT_MAX.
+ * Fills Form1's MEMORY_STATUS (two ints, then six sizes as wide as a pointer,
+ * as in MEMORYSTATUS) from sysinfo(2) and getrlimit(2).
  */
 #include <limits.h>
+#include <stddef.h>
+#include <stdint.h>
 #include <sys/resource.h>
 #include <sys/sysinfo.h>
 
@@ -13,17 +15,17 @@ typedef struct
 {
     int MemLength;
     int nowMemoryLoad;
-    int onMemSize;
-    int nowActiMem;
-    int TotalPageFile;
-    int nowActiPageFile;
-    int TotalVirtual;
-    int nowActiVirtual;
+    size_t onMemSize;
+    size_t nowActiMem;
+    size_t TotalPageFile;
+    size_t nowActiPageFile;
+    size_t TotalVirtual;
+    size_t nowActiVirtual;
 } MEMORY_STATUS;
 
-static int clamp(unsigned long long bytes)
+static size_t clamp(unsigned long long bytes)
 {
-    return bytes > INT_MAX ? INT_MAX : (int)bytes;
+    return bytes > SIZE_MAX ? SIZE_MAX : (size_t)bytes;
 }
 
 void GlobalMemoryStatus(MEMORY_STATUS *status)

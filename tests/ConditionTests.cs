@@ -19,6 +19,9 @@ namespace TxtCsvSerchCOM.Tests
                 Assert.Equal(path, d.Get<TextBox>("filelabel").Text);
                 Assert.Empty(d.Get<Panel>("panel1").Controls);
                 Assert.Empty(d.Get<Panel>("panel2").Controls);
+                // Until the new file is read there is nothing to search or clear.
+                Assert.Null(d.Search("テキスト書出しAND条件ToolStripMenuItem"));
+                d.Call("条件クリアToolStripMenuItem_Click", d.Form, EventArgs.Empty);
             });
         }
 
@@ -29,10 +32,18 @@ namespace TxtCsvSerchCOM.Tests
             {
                 d.Load(Data);
                 d.Box(1).Text = "7";
+                // A right click takes the clicked item out of the selection.
+                Action<int> rightClick = i =>
+                {
+                    var item = d.List(1).GetItemRectangle(i);
+                    d.Call("ListBoxMouseUp", d.List(1), new MouseEventArgs(MouseButtons.Right, 1, item.X + 2, item.Y + 2, 0));
+                };
+                rightClick(0);
                 d.List(1).SetSelected(0, true);
                 d.List(1).SetSelected(1, true);
+                rightClick(1);
                 d.Call("panel1_Click", d.Get<Panel>("panel1"), EventArgs.Empty);
-                Assert.Equal("7\r\n9\r\n12", d.Box(1).Text);
+                Assert.Equal("7\r\n9", d.Box(1).Text);
                 Assert.Empty(d.List(1).SelectedItems);
                 Assert.Equal("", d.Box(0).Text);
             });
@@ -94,7 +105,7 @@ namespace TxtCsvSerchCOM.Tests
         }
 
         [Fact]
-        public void BaseRow_TakesDigitsOneToNine_AndIsSavedForTheNextStart()
+        public void BaseRow_TakesDigitsAndBackspace_AndIsSavedForTheNextStart()
         {
             Driver.Run(d =>
             {
@@ -105,7 +116,7 @@ namespace TxtCsvSerchCOM.Tests
                     return e.Handled;
                 };
                 Assert.True(refused('a'));
-                Assert.True(refused('0'));
+                Assert.False(refused('0'));
                 Assert.False(refused('7'));
                 Assert.False(refused('\b'));
 

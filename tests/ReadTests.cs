@@ -13,9 +13,9 @@ namespace TxtCsvSerchCOM.Tests
             Driver.Run(d =>
             {
                 d.Get<ToolStripTextBox>("textRow").Text = "2";
-                d.Load("作成日 2026\r\nname,code,memo\r\npear,12,red\r\napple,9,yellow\r\npear,100,red\r\n");
+                d.Load("作成日 2026\r\nname,code,memo\r\npear,12,red\r\napple,09,yellow\r\npear,100,red\r\n");
                 Assert.Equal(new[] { "apple", "pear" }, Driver.Items(d.List(0)));
-                Assert.Equal(new[] { "9", "12", "100" }, Driver.Items(d.List(1)));
+                Assert.Equal(new[] { "09", "12", "100" }, Driver.Items(d.List(1)));
                 Assert.Equal(new[] { "red", "yellow" }, Driver.Items(d.List(2)));
                 Assert.Equal("code", d.Get<Panel>("panel1").Controls["p1label1"].Text);
                 Assert.Equal("読込みデータ行数は 3 です。", d.Get<Label>("labelComent").Text);
@@ -56,13 +56,15 @@ namespace TxtCsvSerchCOM.Tests
                 Assert.Equal(new[] { "3" }, Driver.Items(d.List(2)));
                 Assert.Equal("a,z", d.Get<Panel>("panel1").Controls["p1label0"].Text);
 
-                // A second read replaces the first.
-                d.Load("a,b,c\r\nz,5,6\r\n");
+                // A second read replaces the first; a short first data row still gets every column.
+                d.Load("a,b,c\r\nz,5\r\n");
                 Assert.Equal(new[] { "z" }, Driver.Items(d.List(0)));
+                Assert.Empty(Driver.Items(d.List(2)));
                 Assert.Equal("読込みデータ行数は 1 です。", d.Get<Label>("labelComent").Text);
 
                 d.Load("a,b,c\r\n");
                 Assert.Null(d.List(0));
+                Assert.Equal("0", d.Get<Label>("labelColSu").Text);
                 Assert.Equal("読込みデータ行数は 0 です。", d.Get<Label>("labelComent").Text);
             });
         }

@@ -16,8 +16,9 @@ namespace TxtCsvSerchCOM.Tests
             Driver.Run(d =>
             {
                 d.Load(Data);
-                d.Box(0).Text = "apple\r\nbanana";
-                d.Box(2).Text = "red";
+                // Letter case does not matter, and an empty last line is no condition.
+                d.Box(0).Text = "Apple\r\nbanana";
+                d.Box(2).Text = "red\r\n";
                 // 行列: a condition counts only at the start of its own field.
                 Assert.Equal(Head + Apple, d.Search(AndColumns));
                 Assert.Equal(Head + Apple + Banana, d.Search(OrColumns));
@@ -42,6 +43,13 @@ namespace TxtCsvSerchCOM.Tests
                 Assert.Equal(Head + Cherry, d.Search(OrLine));
                 d.Box(1).Text = "";
                 Assert.Null(d.Search(OrLine));
+                // A pattern that fails is reported as an error, not as written.
+                var captions = new System.Collections.Generic.List<string>();
+                d.Dialog = f => { captions.Add(f.Text); return false; };
+                d.Box(1).Text = "[";
+                d.Search(AndColumns);
+                Assert.Contains("エラー", captions);
+                Assert.DoesNotContain("メッセージ", captions);
             });
         }
 
