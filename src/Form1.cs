@@ -100,7 +100,7 @@ namespace TxtCsvSerchCOM
             GC.Collect();
             }
 
-        private delegate void SetLodingDelegate(bool Value ,int pic);
+        private delegate void SetLoadingDelegate(bool Value ,int pic);
         /// <summary>
         /// Loadingメッセージ処理
         /// </summary>
@@ -123,8 +123,8 @@ namespace TxtCsvSerchCOM
                     }
                 }
             }
-        public delegate void SetPaqrtsDelegate1(Control p);
-        internal void SetPaqrts1(Control ctx)
+        public delegate void SetPartsDelegate1(Control p);
+        internal void SetParts1(Control ctx)
             {
             panel1.Controls.Add(ctx);
             }
@@ -135,8 +135,8 @@ namespace TxtCsvSerchCOM
             ((ListBox)ctx).EndUpdate();
             collbI.Clear();
             }
-        public delegate void SetPaqrtsDelegate2(Control p);
-        internal void SetPaqrts2(Control ctx)
+        public delegate void SetPartsDelegate2(Control p);
+        internal void SetParts2(Control ctx)
             {
             panel2.Controls.Add(ctx);
             }
@@ -164,7 +164,7 @@ namespace TxtCsvSerchCOM
         /// <summary>
         ///　グリッドコントロールクリア
         /// </summary>
-        public void FindControl(Control hParent, List<string> ctlName)
+        public void RemoveControls(Control hParent, List<string> ctlName)
         {
             for (int i = 0; i < ctlName.Count; i++)
                 {
@@ -185,7 +185,7 @@ namespace TxtCsvSerchCOM
         /// </summary>
         /// <param name="hParent"></param>
 
-        public void ClearTextBox(Control hParent)
+        public void ClearControls(Control hParent)
         {
             int xx = hParent.Controls.Count;
             List<string> coname = new List<string>();
@@ -195,7 +195,7 @@ namespace TxtCsvSerchCOM
                 coname.Add(hParent.Controls[x] .Name );
                rwdata = rwdata + hParent.Controls[x] .Name + "\r\n";
             }
-            FindControl(hParent , coname);
+            RemoveControls(hParent , coname);
         }
         /// <summary>
         /// 共通使用
@@ -652,7 +652,7 @@ namespace TxtCsvSerchCOM
         {
             try
             {
-                this.Invoke(new SetLodingDelegate(loading), false ,1);
+                this.Invoke(new SetLoadingDelegate(loading), false ,1);
                 if (e.Error != null)
                 {
                     System.Windows.Forms.MessageBox.Show(e.Error.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -689,14 +689,14 @@ namespace TxtCsvSerchCOM
             //========================
             // 空きメモリ量でGCの切替
             //========================
-            MEMORY_STATUS sleekMemoryStatus = new MEMORY_STATUS();
+            MEMORY_STATUS memoryStatus = new MEMORY_STATUS();
             // MemLength must be set to the struct size before the call.
-            sleekMemoryStatus.MemLength = Marshal.SizeOf(sleekMemoryStatus);
-            GlobalMemoryStatus(ref sleekMemoryStatus);
+            memoryStatus.MemLength = Marshal.SizeOf(memoryStatus);
+            GlobalMemoryStatus(ref memoryStatus);
             // Divides by 1000 twice, so the threshold is about 2000 MB of free physical memory.
             // For example, 3,000,000,000 bytes gives 3000, so GCflg is 0. The sizes are SIZE_T, as
             // wide as a pointer.
-            if ((sleekMemoryStatus.nowActiMem.ToUInt64() / 1000 / 1000) >= 2000)
+            if ((memoryStatus.nowActiMem.ToUInt64() / 1000 / 1000) >= 2000)
                 {
                 GCflg = 0;
                 }
@@ -846,12 +846,12 @@ namespace TxtCsvSerchCOM
             backgroundWorker3.WorkerReportsProgress = true;
             backgroundWorker3.RunWorkerAsync();
             }
-        private delegate void SetProglessVi(bool Value);
+        private delegate void SetProgressVisibleDelegate(bool Value);
         /// <summary>
         /// プログレスバー表示設定
         /// </summary>
         /// <param name="mode"></param>
-        public void ProglessVi(bool mode)
+        public void ProgressVisible(bool mode)
             {
             ProgressBar1.Visible = mode;
             }
@@ -890,8 +890,8 @@ namespace TxtCsvSerchCOM
                 objcnt = objcnt + 1;
             }
             if (objcnt > 0) {
-                ClearTextBox(panel1);
-                ClearTextBox(panel2);
+                ClearControls(panel1);
+                ClearControls(panel2);
                 labelColSu.Text = "0";
                 }
             ForceGarbageCollection();
@@ -905,8 +905,8 @@ namespace TxtCsvSerchCOM
             if (backgroundWorker4.IsBusy)
                 return;
 
-            this.Invoke(new SetProglessVi(ProglessVi) ,true);
-            this.Invoke(new SetLodingDelegate(loading), true,0);
+            this.Invoke(new SetProgressVisibleDelegate(ProgressVisible) ,true);
+            this.Invoke(new SetLoadingDelegate(loading), true,0);
             // The progress bar and loading text are already shown at this point and stay visible
             // when this check fails.
             if (filelabel.Text.Equals(""))
@@ -944,8 +944,8 @@ namespace TxtCsvSerchCOM
                 break;
                 }
 
-            ClearTextBox(panel1);
-            ClearTextBox(panel2);
+            ClearControls(panel1);
+            ClearControls(panel2);
             // The old columns are gone until the new file is read.
             labelColSu.Text = "0";
             System.Windows.Forms.MessageBox.Show("ファイル:「" + filelabel.Text + "」をセットしました。", "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -1058,8 +1058,8 @@ namespace TxtCsvSerchCOM
                 }
                 k = k + 1;
             }
-            //読み込み用カラム番号
-            string[] colNo = sstr.Split(',');
+            //列ごとの幅 (Shift_JIS のバイト数)
+            string[] colWidth = sstr.Split(',');
 
             //クリップデータを解放する
             maintx.stbl.Clear();
@@ -1083,7 +1083,7 @@ namespace TxtCsvSerchCOM
                     switch (true)
                     {
                         default:
-                            int ct = (b < colNo.Length) ? int.Parse(colNo[b]) : 15;
+                            int ct = (b < colWidth.Length) ? int.Parse(colWidth[b]) : 15;
                             //op1ラベル作成
                             Label obl1 = new Label();
                             obl1.Name = "p1label" + b; //下に続く処理でオブジェクトの特定に利用できる
@@ -1091,7 +1091,7 @@ namespace TxtCsvSerchCOM
                             obl1.Location = new System.Drawing.Point(lepx , lepy);//アプリケーション中で表示する場所を指定
                             obl1.Text = gFlds[b] ;
                             obl1.ForeColor = Color.MidnightBlue;//件名ラベルの文字色
-                            this.Invoke(new SetPaqrtsDelegate1(SetPaqrts1), obl1);
+                            this.Invoke(new SetPartsDelegate1(SetParts1), obl1);
                             //生成時はformにaddされないのでオブジェクトの作成後に type formのメソッドでaddする
                             olb1.Add(obl1);
 
@@ -1121,7 +1121,7 @@ namespace TxtCsvSerchCOM
 
                             // Controls are created on this worker thread but added through Invoke
                             // on the UI thread.
-                            this.Invoke(new SetPaqrtsDelegate1(SetPaqrts1) ,op1);
+                            this.Invoke(new SetPartsDelegate1(SetParts1) ,op1);
 
                             //op2ラベル作成
                             Label obl2 = new Label();
@@ -1130,7 +1130,7 @@ namespace TxtCsvSerchCOM
                             obl2.Location = new System.Drawing.Point(lepx , lepy);//アプリケーション中で表示する場所を指定
                             obl2.Text = gFlds[b] ;
                             obl2.ForeColor = System.Drawing.Color.WhiteSmoke;//件名ラベルの文字色
-                            this.Invoke(new SetPaqrtsDelegate2(SetPaqrts2) ,obl2);
+                            this.Invoke(new SetPartsDelegate2(SetParts2) ,obl2);
                             olb2.Add(obl2);
 
                             TextBox tc = new TextBox();
@@ -1144,7 +1144,7 @@ namespace TxtCsvSerchCOM
                             tc.WordWrap = false;  //折り返しをしない
                             tc.ScrollBars = ScrollBars.Vertical;  //垂直スクロールバーを表示
 
-                            this.Invoke(new SetPaqrtsDelegate2(SetPaqrts2) ,tc);
+                            this.Invoke(new SetPartsDelegate2(SetParts2) ,tc);
                             z1.Add(tc);
 
                             // The next column starts 2 px after this one. With a width of 150
@@ -1179,7 +1179,7 @@ namespace TxtCsvSerchCOM
         {
             this.Invoke(new SetProgressDelegate(SetProgress), 0);
             ProgressBar1.Visible = false;
-            this.Invoke(new SetLodingDelegate(loading), false,0);
+            this.Invoke(new SetLoadingDelegate(loading), false,0);
             labelComent.Text = "読込みデータ行数は " + baseCnt.ToString() + " です。";
             this.Invoke(new ControlVisibleDelegate(ControlVisible) ,true);
 
@@ -1385,7 +1385,7 @@ namespace TxtCsvSerchCOM
             //括弧くくり
             patans = "(" + tmp + ")";
             // Shows the loading picture; backgroundWorker1_RunWorkerCompleted hides it.
-            this.Invoke(new SetLodingDelegate(loading), true,1);
+            this.Invoke(new SetLoadingDelegate(loading), true,1);
             return rst;
         }
         //============================
@@ -1405,7 +1405,7 @@ namespace TxtCsvSerchCOM
             {
                 return;
             }
-            this.Invoke(new SetLodingDelegate(loading), true,1);
+            this.Invoke(new SetLoadingDelegate(loading), true,1);
             // 非同期処理を開始する
             backgroundWorker1.WorkerReportsProgress = true;
             backgroundWorker1.RunWorkerAsync(1);
