@@ -189,11 +189,9 @@ namespace TxtCsvSerchCOM
         {
             int xx = hParent.Controls.Count;
             List<string> coname = new List<string>();
-            string rwdata = "";
             for (int x = 0; x < xx; x++)
             {
                 coname.Add(hParent.Controls[x] .Name );
-               rwdata = rwdata + hParent.Controls[x] .Name + "\r\n";
             }
             RemoveControls(hParent , coname);
         }
@@ -238,11 +236,8 @@ namespace TxtCsvSerchCOM
                 stream = oFile.Open (FileMode.Create, FileAccess.Write, FileShare.Write);
                 writer = new StreamWriter( stream , sjisEnc );
                 }
-            List<string> olist1 = new List<string>();
             ArrayList coll = new ArrayList();
-            olist1.Clear();
-            coll.Clear();
-            olist1 = new List<string>(buff.Split(new string[] {","}, StringSplitOptions.RemoveEmptyEntries));
+            List<string> olist1 = new List<string>(buff.Split(new string[] {","}, StringSplitOptions.RemoveEmptyEntries));
 
             bool chk = true;
             string flg = "int";
@@ -269,7 +264,7 @@ namespace TxtCsvSerchCOM
             }
             else
             {
-                string[] temp = (string[])olist1.ToArray().Clone(); 
+                string[] temp = olist1.ToArray();
                 olist1.Clear();
 
                 int[] ary = Array.ConvertAll(temp, value =>
@@ -282,8 +277,7 @@ namespace TxtCsvSerchCOM
             }
             if (checkBox1.Checked)
                 {
-                object[] objArr = (object[])coll.ToArray(typeof(object));
-                writer.Write( string.Join( "\r\n" ,objArr));
+                writer.Write( string.Join( "\r\n" ,coll.ToArray()));
                 writer.Close();
                 stream.Dispose();
                 }
@@ -397,7 +391,6 @@ namespace TxtCsvSerchCOM
         //============================
         private void backgroundWorker1_DoWork(object sender ,DoWorkEventArgs e)
         {
-            bool flg = true;
             int no = (int)e.Argument;
             string ocla = "AND";
             int colset = col.Count;
@@ -708,10 +701,8 @@ namespace TxtCsvSerchCOM
             backgroundWorker2.WorkerSupportsCancellation = true;
             backgroundWorker3.WorkerSupportsCancellation = true;
             Class1 ob3 = new Class1();
-            string ekyo3 = "";
             // Restores the saved base row number into textRow.
-            ekyo3= ob3.initexRead(0);
-            textRow.Text = ekyo3;
+            textRow.Text = ob3.initexRead(0);
         }
         //============================
         // 解除処理
@@ -825,7 +816,6 @@ namespace TxtCsvSerchCOM
             //デリイミタ-
             delimiterf = maintx.delimiter;
             System.Windows.Forms.MessageBox.Show("text読込み済", "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Question);
-            gFlds = new string[0] ;
             // Header field names are split with the delimiter that Class1 detected, and gFlds[b]
             // labels column b.
             gFlds = maintx.globalFld.Split(delimiterf);
@@ -923,14 +913,12 @@ namespace TxtCsvSerchCOM
         private void 保存ToolStripMenuItem_Click(System.Object sender ,System.EventArgs e)
         {
             Class1 ob3 = new Class1();
-            string ekyo3 = "";
-            ekyo3 = textRow.Text;
-            
+            string baseRow = textRow.Text;
             // An empty box is saved as base row 1.
             if (textRow.Text.Equals(""))
-                ekyo3 = "1";
-            ob3.initexWrite(ekyo3);
-            System.Windows.Forms.MessageBox.Show( "保存内容「" + ekyo3 + "」行で保存しました。", "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                baseRow = "1";
+            ob3.initexWrite(baseRow);
+            System.Windows.Forms.MessageBox.Show( "保存内容「" + baseRow + "」行で保存しました。", "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         private void Form1_DragDrop(object sender ,DragEventArgs e)
             {
@@ -939,8 +927,7 @@ namespace TxtCsvSerchCOM
             for (int i = 0; i < fpath.Length; i++)
                 {
                 //ドロップした1番目をテキストボックスに設定
-                System.String fnm = fpath[i];
-                filelabel.Text = fnm;
+                filelabel.Text = fpath[i];
                 break;
                 }
 
@@ -984,12 +971,10 @@ namespace TxtCsvSerchCOM
                 return;
             }
 
-            System.Collections.ArrayList recg = null;
             for (int i = 0; i <= ct ; i++)
             {
                 Control parentCtl1 = panel1.Controls["chkListB" + i];
                 Control parentCtl2 = panel2.Controls["TextBox" + i];
-                recg = new ArrayList();
                 if (((ListBox)parentCtl1).SelectedItems.Count != 0)
                 {
                     for (int c = 0; c <(((ListBox)parentCtl1 ).Items.Count ) ; c++)
@@ -1198,7 +1183,6 @@ namespace TxtCsvSerchCOM
         /// </summary>
         private void backgroundWorker4_DoWork(object sender ,DoWorkEventArgs e)
         {
-            System.Collections.Hashtable Hash = new System.Collections.Hashtable();
             if (checkBox1.Checked)
                 {
                 if (!System.IO.Directory.Exists("list"))
@@ -1373,7 +1357,6 @@ namespace TxtCsvSerchCOM
         }
     }
             long cn = 0;
-             fiterChkBool = false;
             // fiterChkBool is reset here for each search. Any non-numeric term makes it false.
             fiterChkBool = long.TryParse(fiterStrChk, out cn);
             if (tmp.Equals(""))
