@@ -1052,99 +1052,78 @@ namespace TxtCsvSerchCOM
             int lepx = 5;
             int lepy = 5;
             int lepy2 = 7 + 17 * 1;
-            List<ListBox> x1 = new List<ListBox>();
-            List<Label> olb1 = new List<Label>();
-            List<TextBox> z1 = new List<TextBox>();
-            List<Label> olb2 = new List<Label>();
             // A column that the first data row does not reach takes the least width, 15.
             for (int b = 0; b <= int.Parse(labelColSu.Text); b++)
             {
-                x1 = new List<ListBox>();
-                olb1 = new List<Label>();
-                z1 = new List<TextBox>();
-                olb2 = new List<Label>();
                 try
                 {
-                    switch (true)
-                    {
-                        default:
-                            int ct = (b < colWidth.Length) ? int.Parse(colWidth[b]) : 15;
-                            //op1ラベル作成
-                            Label obl1 = new Label();
-                            obl1.Name = "p1label" + b; //下に続く処理でオブジェクトの特定に利用できる
-                            obl1.AutoSize = true;
-                            obl1.Location = new System.Drawing.Point(lepx , lepy);//アプリケーション中で表示する場所を指定
-                            obl1.Text = gFlds[b] ;
-                            obl1.ForeColor = Color.MidnightBlue;//件名ラベルの文字色
-                            this.Invoke(new SetPartsDelegate1(SetParts1), obl1);
-                            //生成時はformにaddされないのでオブジェクトの作成後に type formのメソッドでaddする
-                            olb1.Add(obl1);
+                    int ct = (b < colWidth.Length) ? int.Parse(colWidth[b]) : 15;
+                    //op1ラベル作成
+                    Label obl1 = new Label();
+                    obl1.Name = "p1label" + b; //下に続く処理でオブジェクトの特定に利用できる
+                    obl1.AutoSize = true;
+                    obl1.Location = new System.Drawing.Point(lepx , lepy);//アプリケーション中で表示する場所を指定
+                    obl1.Text = gFlds[b] ;
+                    obl1.ForeColor = Color.MidnightBlue;//件名ラベルの文字色
+                    this.Invoke(new SetPartsDelegate1(SetParts1), obl1);
+                    //生成時はformにaddされないのでオブジェクトの作成後に type formのメソッドでaddする
 
-                            //op2リストボックス作成
-                            ListBox op1 = new ListBox();
-                            op1.Name = "chkListB" + b; //下に続く処理でオブジェクトの特定に利用できる
-                            op1.Top = lepy2;//アプリケーション中で表示する場所を指定
-                            op1.Left = lepx;//アプリケーション中で表示する場所を指定
-                            op1.Height = 100;
-                                op1.Width = ct * 10;//
-                            op1.HorizontalScrollbar = true;
-                            op1.SelectionMode = SelectionMode.MultiExtended;
-                            //複数行選択
+                    //op2リストボックス作成
+                    ListBox op1 = new ListBox();
+                    op1.Name = "chkListB" + b; //下に続く処理でオブジェクトの特定に利用できる
+                    op1.Top = lepy2;//アプリケーション中で表示する場所を指定
+                    op1.Left = lepx;//アプリケーション中で表示する場所を指定
+                    op1.Height = 100;
+                    op1.Width = ct * 10;//
+                    op1.HorizontalScrollbar = true;
+                    op1.SelectionMode = SelectionMode.MultiExtended;
+                    //複数行選択
 
-                            //マウスの右ボタンイベント
-                            op1.MouseUp += new System.Windows.Forms.MouseEventHandler(ListBoxMouseUp);
+                    //マウスの右ボタンイベント
+                    op1.MouseUp += new System.Windows.Forms.MouseEventHandler(ListBoxMouseUp);
 
-                            //おいた
-                            op1.MouseEnter += new System.EventHandler(ListBoxMouseEnter);
-                            //離れた
-                            op1.MouseLeave += new System.EventHandler(ListBoxMouseLeave);
+                    //おいた
+                    op1.MouseEnter += new System.EventHandler(ListBoxMouseEnter);
+                    //離れた
+                    op1.MouseLeave += new System.EventHandler(ListBoxMouseLeave);
 
-                            // BeginUpdate is ended in SetList, once backgroundWorker4 has put the
-                            // values in.
-                            op1.BeginUpdate();
-                            x1.Add(op1);
+                    // BeginUpdate is ended in SetList, once backgroundWorker4 has put the
+                    // values in.
+                    op1.BeginUpdate();
 
-                            // Controls are created on this worker thread but added through Invoke
-                            // on the UI thread.
-                            this.Invoke(new SetPartsDelegate1(SetParts1) ,op1);
+                    // Controls are created on this worker thread but added through Invoke
+                    // on the UI thread.
+                    this.Invoke(new SetPartsDelegate1(SetParts1) ,op1);
 
-                            //op2ラベル作成
-                            Label obl2 = new Label();
-                            obl2.Name = "p2label" + b; //下に続く処理でオブジェクトの特定に利用できる
-                            obl2.AutoSize = true;
-                            obl2.Location = new System.Drawing.Point(lepx , lepy);//アプリケーション中で表示する場所を指定
-                            obl2.Text = gFlds[b] ;
-                            obl2.ForeColor = System.Drawing.Color.WhiteSmoke;//件名ラベルの文字色
-                            this.Invoke(new SetPartsDelegate2(SetParts2) ,obl2);
-                            olb2.Add(obl2);
+                    //op2ラベル作成
+                    Label obl2 = new Label();
+                    obl2.Name = "p2label" + b; //下に続く処理でオブジェクトの特定に利用できる
+                    obl2.AutoSize = true;
+                    obl2.Location = new System.Drawing.Point(lepx , lepy);//アプリケーション中で表示する場所を指定
+                    obl2.Text = gFlds[b] ;
+                    obl2.ForeColor = System.Drawing.Color.WhiteSmoke;//件名ラベルの文字色
+                    this.Invoke(new SetPartsDelegate2(SetParts2) ,obl2);
 
-                            TextBox tc = new TextBox();
-                            tc.Name = "TextBox" + b; //下に続く処理でオブジェクトの特定に利用できる
-                            tc.Top = lepy2;//アプリケーション中で表示する場所を指定
-                            tc.Left = lepx;//アプリケーション中で表示する場所を指定
-                            tc.Height = 60;
-                                tc.Width = ct * 10;//
-                            tc.Multiline = true;  //複数行
-                            tc.AcceptsReturn = true;  //Enterキーで改行
-                            tc.WordWrap = false;  //折り返しをしない
-                            tc.ScrollBars = ScrollBars.Vertical;  //垂直スクロールバーを表示
+                    TextBox tc = new TextBox();
+                    tc.Name = "TextBox" + b; //下に続く処理でオブジェクトの特定に利用できる
+                    tc.Top = lepy2;//アプリケーション中で表示する場所を指定
+                    tc.Left = lepx;//アプリケーション中で表示する場所を指定
+                    tc.Height = 60;
+                    tc.Width = ct * 10;//
+                    tc.Multiline = true;  //複数行
+                    tc.AcceptsReturn = true;  //Enterキーで改行
+                    tc.WordWrap = false;  //折り返しをしない
+                    tc.ScrollBars = ScrollBars.Vertical;  //垂直スクロールバーを表示
 
-                            this.Invoke(new SetPartsDelegate2(SetParts2) ,tc);
-                            z1.Add(tc);
+                    this.Invoke(new SetPartsDelegate2(SetParts2) ,tc);
 
-                            // The next column starts 2 px after this one. With a width of 150
-                            // starting at x=5, the next column starts at 157.
-                            lepx = lepx + ct * 10 + 2;
-                            break;
-                    }
+                    // The next column starts 2 px after this one. With a width of 150
+                    // starting at x=5, the next column starts at 157.
+                    lepx = lepx + ct * 10 + 2;
                 }
                 catch (Exception )
                 {
                 }
-                x1 = null;
-                olb1 = null;
-                z1 = null;
-                olb2 = null;
             }
         }
         /// <summary>
