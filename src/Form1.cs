@@ -392,21 +392,21 @@ namespace TxtCsvSerchCOM
         private void backgroundWorker1_DoWork(object sender ,DoWorkEventArgs e)
         {
             int no = (int)e.Argument;
-            string ocla = "AND";
+            string clause = "AND";
             int colset = col.Count;
             switch (no)
             {
                 case 1:
-                    ocla = "AND";
+                    clause = "AND";
                     break;
                 case 2:
-                    ocla = "OR";
+                    clause = "OR";
                     break;
                 case 3:
-                    ocla = "AND";
+                    clause = "AND";
                     break;
                 case 4:
-                    ocla = "OR";
+                    clause = "OR";
                     break;
             }
             sjisEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
@@ -458,7 +458,7 @@ namespace TxtCsvSerchCOM
                 cnt = 0;
                 arr = null;
                 buff = reader.ReadLine();
-                switch (ocla)
+                switch (clause)
                 {
                     case "AND":
                     // fiterChkBool is true when all the search terms together parse as one long,
