@@ -1444,7 +1444,7 @@ namespace TxtCsvSerchCOM
             pp.WaitForInputIdle();
             // Waits until the help window can take input, then places it at 100,100 with a size of
             // 500×400.
-            MoveWindow(pp.MainWindowHandle, 100, 100, 500, 400, 1);
+            MoveWindow(pp.MainWindowHandle, 100, 100, 500, 400, Win32True);
         }
         catch (Exception ex)
             {
